@@ -24,9 +24,13 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 		public readonly Queue<Func<object, DialogResult>> Answers = new Queue<Func<object, DialogResult>>();
 		public CatapultDestinationEditor Editor;
 
-		public Harness(string attributes, bool debug = false)
+		public Harness(string attributes, bool debug = false, bool gitProject = false)
 		{
 			Directory.CreateDirectory(Path.Combine(Folder, "Project"));
+			if (gitProject)
+			{
+				Git(Path.Combine(Folder, "Project"), "init -q");
+			}
 			File.WriteAllText(ProjectFile, "<Project />");
 			if (attributes != null)
 			{
@@ -59,6 +63,17 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 		public bool Enabled(string name) => Get<Control>(name).Enabled;
 
 		public bool Checked(string name) => Get<CheckBox>(name).Checked;
+
+		/// <summary>Runs git in folder, which is made if missing.</summary>
+		public static void Git(string folder, string arguments)
+		{
+			Directory.CreateDirectory(folder);
+			using (var git = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("git", arguments) { WorkingDirectory = folder, UseShellExecute = false }))
+			{
+				git.WaitForExit();
+				Assert.Equal(0, git.ExitCode);
+			}
+		}
 
 		public void Pump()
 		{

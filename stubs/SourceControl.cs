@@ -266,6 +266,7 @@ namespace TELTATRO.AppKit
 		private readonly TextBox mPublicKeyFile = new TextBox { Name = "mPublicKeyFile" };
 		private readonly TextBox mPassword = new TextBox { Name = "mPassword", UseSystemPasswordChar = true };
 		private readonly CheckBox mSaveToSshFolder = new CheckBox { Name = "mSaveToSshFolder", Text = "Save keys to the .ssh folder" };
+		private bool mShowSaveCredentials = true;
 
 		public CertificateLogin()
 		{
@@ -276,8 +277,8 @@ namespace TELTATRO.AppKit
 
 		public bool ShowSaveCredentials
 		{
-			get { return mSaveToSshFolder.Visible; }
-			set { mSaveToSshFolder.Visible = value; }
+			get { return mShowSaveCredentials; }
+			set { mSaveToSshFolder.Visible = mShowSaveCredentials = value; }
 		}
 
 		public IUrl PrivateKeyFile

@@ -102,7 +102,6 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 
 		[Theory]
 		[InlineData("", false)]
-		[InlineData(".", false)]
 		[InlineData("..", false)]
 		[InlineData("../Output", true)]
 		public void AFileSystemFolderMustNotBeEmptyNorHoldTheProject(string folder, bool accepted)

@@ -201,14 +201,10 @@ namespace TELTATRO.PublishingKit
 			{
 				message = "Please enter a destination folder.";
 			}
-			else
+			else if (new Url(Path.Combine(projectPath, outputPath), UrlParseOptions.Default, UriKind.RelativeOrAbsolute)
+				.IsPrefixOf(new Url(projectPath, UrlParseOptions.Default, UriKind.Absolute)))
 			{
-				string project = Path.GetFullPath(projectPath).TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
-				string output = Path.GetFullPath(Path.Combine(projectPath, outputPath)).TrimEnd('/', '\\') + Path.DirectorySeparatorChar;
-				if (project.StartsWith(output))
-				{
-					message = "The destination folder can't be the project folder or a folder that holds it.";
-				}
+				message = "The destination folder can't be the project folder or a folder that holds it.";
 			}
 			if (message == null)
 			{

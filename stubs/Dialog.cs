@@ -87,8 +87,9 @@ namespace TELTATRO.AppKit
 			{
 				if (c is CheckBox)
 				{
-					c.Click += (s, e) => Changed(c, () => { Store(c); OnControlClicked(c); });
+					// A check box toggles (and so stores its value) before its Click is raised.
 					((CheckBox)c).CheckedChanged += (s, e) => Changed(c, () => Store(c));
+					c.Click += (s, e) => Changed(c, () => OnControlClicked(c));
 				}
 				else if (c is ButtonBase)
 				{

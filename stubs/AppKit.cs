@@ -160,13 +160,14 @@ namespace TELTATRO.AppKit
 			PropertiesDialog.ShowPage(StartupPage, mPagePanel);
 		}
 
-		/// <summary>Validates and accepts the pages, then writes the file.</summary>
+		/// <summary>Validates and accepts the pages, then writes the file, making its folder if missing.</summary>
 		public bool Save()
 		{
 			if (!PropertiesDialog.Accept())
 			{
 				return false;
 			}
+			FileSystem.Shared.TryCreateDirectory(CurrentUrl.ToFolder());
 			mDocument.Save(CurrentUrl.ToFileSystemPath());
 			return true;
 		}
@@ -344,12 +345,15 @@ namespace TELTATRO.AppKit
 			HostUI.ShowModal(mMessage, mOwner);
 		}
 
-		/// <summary>Opens url with the desktop's program; false where there is none.</summary>
+		/// <summary>Opens url with the desktop's program (on Unix, xdg-open); false where there is none.</summary>
 		public bool TrySendFile(string verb, Url url)
 		{
 			try
 			{
-				Process.Start(new ProcessStartInfo(url.ToString()) { UseShellExecute = true })?.Dispose();
+				ProcessStartInfo info = Environment.OSVersion.Platform == PlatformID.Unix
+					? new ProcessStartInfo("xdg-open", "\"" + url.ToString().Replace("\"", "\\\"") + "\"") { UseShellExecute = false }
+					: new ProcessStartInfo(url.ToString()) { UseShellExecute = true };
+				Process.Start(info)?.Dispose();
 				return true;
 			}
 			catch (System.ComponentModel.Win32Exception)

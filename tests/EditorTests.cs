@@ -89,11 +89,11 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 		}
 
 		[Fact]
-		public void SaveWritesANewFileWithTheChosenType()
+		public void SaveWritesANewFileWithTheChosenTypeInAFolderThatDoesNotExistYet()
 		{
-			using (var h = new Harness(null))
+			using (var h = new Harness(null, destination: "Destinations/Web.destination"))
 			{
-				Assert.False(File.Exists(h.DestinationFile));
+				Assert.False(Directory.Exists(Path.GetDirectoryName(h.DestinationFile)));
 				h.Select("sync_attribute_Type", "sftp");
 				h.Type("sync_attribute_Host", "sftp.example.com");
 				Assert.True(h.Save());

@@ -24,8 +24,9 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 		public readonly Queue<Func<object, DialogResult>> Answers = new Queue<Func<object, DialogResult>>();
 		public CatapultDestinationEditor Editor;
 
-		public Harness(string attributes, bool debug = false, bool gitProject = false)
+		public Harness(string attributes, bool debug = false, bool gitProject = false, string destination = "Dest.destination")
 		{
+			DestinationFile = Path.Combine(Folder, "Project", destination);
 			Directory.CreateDirectory(Path.Combine(Folder, "Project"));
 			if (gitProject)
 			{
@@ -52,7 +53,7 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 
 		public string ProjectFile => Path.Combine(Folder, "Project", "Project.flprj");
 
-		public string DestinationFile => Path.Combine(Folder, "Project", "Dest.destination");
+		public readonly string DestinationFile;
 
 		public T Get<T>(string name) where T : Control => (T)Editor.Controls.Find(name, true).Single();
 

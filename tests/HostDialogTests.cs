@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using TELTATRO.AppKit;
 using Xunit;
@@ -83,7 +85,7 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 		}
 
 		[Fact]
-		public void BrowseFillsTheFolderViewNeedsAUrlAndQuickHelpShowsItsText()
+		public void BrowseFillsTheFolderViewOpensItsUrlAndQuickHelpShowsItsText()
 		{
 			using (var h = new Harness("Type=\"ftp\" Host=\"h\" Directory=\"d\""))
 			{
@@ -92,8 +94,26 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 				Assert.Equal("/srv/site", h.Text("sync_attribute_Directory"));
 
 				Assert.False(h.Enabled("mOpen"));
-				h.Type("sync_attribute_ViewUrl", "file:///srv/site/index.html");
+				h.Type("sync_attribute_ViewUrl", "http://docs.test/index.htm");
 				Assert.True(h.Enabled("mOpen"));
+				string opener = Path.Combine(h.Folder, "xdg-open"), opened = opener + ".args";
+				File.WriteAllText(opener, "#!/bin/sh\nprintf '%s|' \"$#\" \"$@\" > \"$0.args\"\n");
+				System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+				string path = Environment.GetEnvironmentVariable("PATH");
+				Environment.SetEnvironmentVariable("PATH", h.Folder + ":" + path);
+				try
+				{
+					h.Click("mOpen");
+				}
+				finally
+				{
+					Environment.SetEnvironmentVariable("PATH", path);
+				}
+				for (int i = 0; i < 100 && !File.Exists(opened); i++)
+				{
+					Thread.Sleep(50);
+				}
+				Assert.Equal("1|http://docs.test/index.htm|", File.ReadAllText(opened));
 
 				h.Get<Control>("panel1").Controls.OfType<QuickHelpButton>().Single().PerformClick();
 				Assert.StartsWith("Select this option if you want", h.Messages.Last());

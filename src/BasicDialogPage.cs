@@ -400,7 +400,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
 
             this.SuspendLayout();
 
-            if( String.IsNullOrEmpty( this.sync_attribute_Comment.Text ) )
+            if( String.IsNullOrEmpty( this.sync_attribute_Comment.Text ) && sel != "scm" )
             {
                 sync_attribute_Comment.Text = Strings.Get( 75, "This is my publish destination" );
             }
@@ -926,6 +926,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
             AddList( sync_attribute_Type, "ftp", Strings.Get( 1, "FTP" ) );
             this.AddList( this.sync_attribute_Type, "file", Strings.Get( 2, "File System" ) );
             this.AddList( this.sync_attribute_Type, "sftp", Strings.Get( 36, "SFTP" ) );
+            this.AddList( this.sync_attribute_Type, "ftps", Strings.Get( 37, "FTPS" ) );
             this.AddList( this.sync_attribute_Type, "scm", Strings.Get( 65, "Source Control" ) );
 
             // Every known provider is listed, installed or not, so a saved destination of an
@@ -1073,9 +1074,12 @@ namespace TELTATRO.CatapultDestinationEditorKit
                 // remote chosen. The saved remote is then reselected.
                 if( authRequired && !String.IsNullOrEmpty( Database ) && string.IsNullOrEmpty( RemoteName ) && sync_attribute_RemoteRepository.Items.Count == 0 )
                 {
-                    foreach( var kvp in (SourceControlProvider as IDistributedProvider ).Remotes )
+                    using( var sourceControl = SourceControlProvider )
                     {
-                        AddList( this.sync_attribute_RemoteRepository, kvp.Key );
+                        foreach( var kvp in (sourceControl as IDistributedProvider ).Remotes )
+                        {
+                            AddList( this.sync_attribute_RemoteRepository, kvp.Key );
+                        }
                     }
 
                     var savedRemote = this.PropertiesDialog.PropertyBag[ "attribute_RemoteRepository" ];
@@ -1320,6 +1324,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
                                 }
                             }
                         }
+                        sourceControl?.Dispose();
                     }
 
                     if( c == this.mLogout )

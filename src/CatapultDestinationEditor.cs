@@ -111,28 +111,28 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				{
 					// Falls back to the old SftpPublicKeyFile value when no SftpPrivateKeyFile has
 					// been stored yet.
-					value = (base.TryGetProperty(path, defValue));
+					value = (base.TryGetProperty(path, null));
 					return value ?? (base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyFile"), defValue));
 				}
 				else if( propertyName == "SftpPrivateKeyPassword" )
 				{
 					// Falls back to the old SftpPublicKeyPassword value, which is then decrypted
 					// below like the new one.
-					value = (base.TryGetProperty(path, defValue));
+					value = (base.TryGetProperty(path, null));
 					if( value == null )
 					{
-						value = (base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyPassword"), defValue));
+						value = (base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyPassword"), null));
 					}
 				}
 				if( propertyName == "SftpPrivateKeyPassword" ||
 					propertyName == "FtpsPrivateKeyPassword" )
 				{
-					// Both password attributes are stored encrypted, so a null value is returned
-					// as is and anything else goes through Decrypt.
-					value = value ?? (base.TryGetProperty(path, defValue));
+					// Both password attributes are stored encrypted, so the default is returned
+					// when none is stored and anything else goes through Decrypt.
+					value = value ?? (base.TryGetProperty(path, null));
 					if (value == null)
 					{
-						return value;
+						return defValue;
 					}
 					return DataProtectionHelper.Decrypt(value.ToString());
 				}
@@ -140,7 +140,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				// stored.
 				if (propertyName == "ServiceNowDefaultCategory")
 				{
-					value = (base.TryGetProperty(path, defValue));
+					value = (base.TryGetProperty(path, null));
 					if (value == null)
 					{
 						value = (base.TryGetProperty(new PropertyPath("attribute", "DefaultCategory"), defValue));
@@ -151,7 +151,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				// Both link attributes share the older ClickUrl value as their fallback.
 				if ((propertyName == "ServiceNowUrl") || (propertyName == "ZendeskUrl"))
 				{
-					value = (base.TryGetProperty(path, defValue));
+					value = (base.TryGetProperty(path, null));
 					if (value == null)
 					{
 						value = (base.TryGetProperty(new PropertyPath("attribute", "ClickUrl"), defValue));

@@ -116,6 +116,10 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 			using (var h = new Harness(attributes))
 			{
 				Assert.Equal("old", h.Text("sync_attribute_SftpPrivateKeyPassword"));
+				// A caller's default is used only when neither name is stored, and is not decrypted.
+				Assert.Equal(key, h.Editor.TryGetProperty(new PropertyPath("attribute", "SftpPrivateKeyFile"), ""));
+				Assert.Equal("old", h.Editor.TryGetProperty(new PropertyPath("attribute", "SftpPrivateKeyPassword"), ""));
+				Assert.Equal("", h.Editor.TryGetProperty(new PropertyPath("attribute", "FtpsPrivateKeyPassword"), ""));
 				Assert.Equal(key, h.Text("sync_attribute_SftpPrivateKeyFile"));
 				Assert.True(h.Enabled("sync_attribute_SftpPrivateKeyFile"));
 				h.Type("sync_attribute_SftpPrivateKeyPassword", "new");

@@ -51,6 +51,10 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 				Assert.False(h.Shown("sync_attribute_ConnectionMode"));
 				Assert.Equal("validation-none", Key(h, "sync_attribute_SftpServerValidation"));
 
+				h.Select("sync_attribute_Type", "ftps");
+				Assert.True(h.Shown("mFTPSSettings"));
+				Assert.Equal("validation-host-address", Key(h, "sync_attribute_FtpsServerValidation"));
+
 				h.Select("sync_attribute_Type", "file");
 				Assert.Equal(string.Empty, h.Text("sync_attribute_Host"));
 				Assert.Equal("public_html", h.Text("sync_attribute_Directory"));

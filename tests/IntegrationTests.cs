@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using TELTATRO.AppKit;
+using TELTATRO.CoreKit;
 using Xunit;
 
 namespace TELTATRO.CatapultDestinationEditorKit.Tests
@@ -82,6 +83,8 @@ namespace TELTATRO.CatapultDestinationEditorKit.Tests
 				Assert.Equal("https://old.example.com", h.Text("sync_attribute_ServiceNowUrl"));
 				Assert.Equal("https://old.example.com", h.Text("sync_attribute_ZendeskUrl"));
 				Assert.Equal("kb", h.Text("sync_attribute_ServiceNowDefaultCategory"));
+				Assert.Equal("https://old.example.com", h.Editor.TryGetProperty(new PropertyPath("attribute", "ZendeskUrl"), ""));
+				Assert.Equal("kb", h.Editor.TryGetProperty(new PropertyPath("attribute", "ServiceNowDefaultCategory"), ""));
 				Assert.True(h.Save());
 				Assert.Equal("kb", h.Saved("ServiceNowDefaultCategory"));
 			}

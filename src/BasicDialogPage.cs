@@ -1049,15 +1049,15 @@ namespace TELTATRO.CatapultDestinationEditorKit
 
                 // Bound means all three binding values are set. A bound destination can be neither
                 // re-bound nor re-detected.
-                bool isbound = !( ( String.IsNullOrEmpty( sync_attribute_Database.Text ) || String.IsNullOrEmpty( sync_attribute_DatabaseRoot.Text ) || String.IsNullOrEmpty( sync_attribute_ProviderType.Text ) ) );
-                canBind = canBind && !isbound;
+                bool isBound = !( ( String.IsNullOrEmpty( sync_attribute_Database.Text ) || String.IsNullOrEmpty( sync_attribute_DatabaseRoot.Text ) || String.IsNullOrEmpty( sync_attribute_ProviderType.Text ) ) );
+                canBind = canBind && !isBound;
 
                 if( mBindButton.Enabled != canBind )
                 {
                     mBindButton.Enabled = canBind;
                 }
 
-                bool canDetect = !isbound && !String.IsNullOrEmpty( this.GetControlString( this.sync_attribute_Directory ) );
+                bool canDetect = !isBound && !String.IsNullOrEmpty( this.GetControlString( this.sync_attribute_Directory ) );
                 if( mDetectButton.Enabled != canDetect )
                 {
                     mDetectButton.Enabled = canDetect;
@@ -1119,10 +1119,10 @@ namespace TELTATRO.CatapultDestinationEditorKit
                     }
                     else
                     {
-                        Control c2 = this.mDestinationOptions[ sel ];
-                        if( c2 != null )
+                        Control optionsControl = this.mDestinationOptions[ sel ];
+                        if( optionsControl != null )
                         {
-                            c2.Enabled = hasCredentials;
+                            optionsControl.Enabled = hasCredentials;
                         }
                     }
                 }
@@ -1227,22 +1227,22 @@ namespace TELTATRO.CatapultDestinationEditorKit
                     string host = GetHost( type, sandbox );
                     string folder = GetControlString( sync_attribute_Directory );
                     bool basicLogin = sync_attribute_BasicLogin.Checked;
-                    var tmp = Publisher.Create( type );
-                    tmp.Host = host;
-                    tmp.Directory = folder;
+                    var publisher = Publisher.Create( type );
+                    publisher.Host = host;
+                    publisher.Directory = folder;
 
                     if( c == this.mLogin )
                     {
                         var sourceControl = SourceControlProvider;
                         var distProvider = ( sourceControl as IDistributedProvider );
-                        string sourceType = sync_attribute_RemoteRepository.Text;
+                        string remoteName = sync_attribute_RemoteRepository.Text;
 
                         // For Git, a remote URL starting with lowercase letters or hyphens
                         // followed by "@" takes the SSH key login. This throws if no remote with
                         // that name exists.
                         if( sync_attribute_ProviderType.Text == "Git" && Regex.IsMatch( distProvider.Remotes[ sync_attribute_RemoteRepository.Text ].ToString(), "^[a-z\\-]+@" ) )
                         {
-                            if( !string.IsNullOrEmpty( sourceType ) )
+                            if( !string.IsNullOrEmpty( remoteName ) )
                             {
                                 using( var login = new CertificateLogin { ShowSaveCredentials = sourceControl.EnableCredentialSave() } )
                                 {
@@ -1256,12 +1256,12 @@ namespace TELTATRO.CatapultDestinationEditorKit
                                         // goes in the password slot.
                                         if( string.IsNullOrEmpty( login.Password ) )
                                         {
-                                            safe.AddCredential( sync_attribute_Database.Text, tmp.CredentialDirectory
+                                            safe.AddCredential( sync_attribute_Database.Text, publisher.CredentialDirectory
                                                         , login.PrivateKeyFile.ToFileSystemPath(), login.PublicKeyFile.ToFileSystemPath() );
                                         }
                                         else
                                         {
-                                            safe.AddCredential( sync_attribute_Database.Text, tmp.CredentialDirectory
+                                            safe.AddCredential( sync_attribute_Database.Text, publisher.CredentialDirectory
                                                         , login.PrivateKeyFile.ToFileSystemPath() + ";" + login.Password, login.PublicKeyFile.ToFileSystemPath() );
                                         }
 
@@ -1277,7 +1277,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
                         {
                             // Provider login stores its own credentials in the given registry
                             // root.
-                            if( provider.Login( this, this.UA, tmp.Directory, passwordRootRegKey, sandbox, basicLogin ) )
+                            if( provider.Login( this, this.UA, publisher.Directory, passwordRootRegKey, sandbox, basicLogin ) )
                             {
                                 ClearCachedValues();
                                 if( provider.SyncsWithCommonHost )
@@ -1294,30 +1294,29 @@ namespace TELTATRO.CatapultDestinationEditorKit
                             {
                                 d.RegistryFolder = Publisher.SafeRegistryFolder;
                                 d.PasswordRegistryRoot = passwordRootRegKey;
-                                d.LoginProvider = tmp;
+                                d.LoginProvider = publisher;
                                 d.DisplayAnonymousLogin = false;
                                 // Credentials are saved below instead of by the dialog.
                                 d.PersistCredentials = false;
 
-                                string okLabel = Strings.Get( 81, "Login Credentials" );
-                                d.AlternateTitle = okLabel;
+                                d.AlternateTitle = Strings.Get( 81, "Login Credentials" );
 
                                 if( d.Run( this ) == DialogResult.OK )
                                 {
                                     string user;
 
-                                    if( !String.IsNullOrEmpty( tmp.Domain ) )
+                                    if( !String.IsNullOrEmpty( publisher.Domain ) )
                                     {
-                                        user = String.Format( "{0}\\{1}", tmp.Domain, tmp.User );
+                                        user = String.Format( "{0}\\{1}", publisher.Domain, publisher.User );
                                     }
                                     else
                                     {
-                                        user = tmp.User;
+                                        user = publisher.User;
                                     }
 
                                     var safe = new PasswordSafe( Publisher.SafeRegistryFolder, passwordRootRegKey );
                                     safe.Load();
-                                    safe.AddCredential( host, tmp.CredentialDirectory, user, tmp.Password );
+                                    safe.AddCredential( host, publisher.CredentialDirectory, user, publisher.Password );
                                     safe.Save();
                                     ClearCachedValues();
                                     OnCredentialsChanged();
@@ -1331,7 +1330,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
                     {
                         // Types without a provider always count as logged out and have their
                         // stored credentials removed.
-                        bool logoutSuccessful = ( provider != null ? provider.Logout( this, UA, tmp.Directory, passwordRootRegKey, sandbox, false ) : true );
+                        bool logoutSuccessful = ( provider != null ? provider.Logout( this, UA, publisher.Directory, passwordRootRegKey, sandbox, false ) : true );
                         if( logoutSuccessful )
                         {
                             this.ClearCredentials();
@@ -1497,15 +1496,15 @@ namespace TELTATRO.CatapultDestinationEditorKit
             }
             else if( c == this.mRemoteButton )
             {
-                using( ISourceControlProvider provider2 = Application.Shared.TryLoadSourceControlProvider( string.Empty,
+                using( ISourceControlProvider sourceControl = Application.Shared.TryLoadSourceControlProvider( string.Empty,
                         new Url( this.sync_attribute_Database.Text, UrlParseOptions.Default, UriKind.RelativeOrAbsolute ),
                         new Url( this.sync_attribute_DatabaseRoot.Text, UrlParseOptions.Default, UriKind.RelativeOrAbsolute ),
                         new Url( this.sync_attribute_Directory.Text, UrlParseOptions.Default, UriKind.RelativeOrAbsolute ),
                         this.sync_attribute_ProviderType.Text, this ) )
                 {
-                    if( ( provider2 != null ) && provider2.IsGit )
+                    if( ( sourceControl != null ) && sourceControl.IsGit )
                     {
-                        if( ( provider2 as IDistributedProvider ).RunRemoteRepositoryDialog() )
+                        if( ( sourceControl as IDistributedProvider ).RunRemoteRepositoryDialog() )
                         {
                             this.UpdateRemotesCombo();
                         }
@@ -1607,9 +1606,8 @@ namespace TELTATRO.CatapultDestinationEditorKit
             string type = (string)GetControl( sync_attribute_Type );
             if( type != "file" )
             {
-                string s2 = GetControlString( sync_attribute_Host );
-                string s3 = "/\\";
-                if( s2.IndexOfAny( s3.ToCharArray() ) >= 0 )
+                string host = GetControlString( sync_attribute_Host );
+                if( host.IndexOfAny( "/\\".ToCharArray() ) >= 0 )
                 {
                     UA.Format( Strings.Get( 4, "The host name should only contain the name of the server you are publishing to." ) );
                     UA.ReportException();

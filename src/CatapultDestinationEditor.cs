@@ -111,17 +111,17 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				{
 					// Falls back to the old SftpPublicKeyFile value when no SftpPrivateKeyFile has
 					// been stored yet.
-					value = (base.TryGetProperty(path, null));
-					return value ?? (base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyFile"), defValue));
+					value = base.TryGetProperty(path, null);
+					return value ?? base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyFile"), defValue);
 				}
 				else if( propertyName == "SftpPrivateKeyPassword" )
 				{
 					// Falls back to the old SftpPublicKeyPassword value, which is then decrypted
 					// below like the new one.
-					value = (base.TryGetProperty(path, null));
+					value = base.TryGetProperty(path, null);
 					if( value == null )
 					{
-						value = (base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyPassword"), null));
+						value = base.TryGetProperty(new PropertyPath("attribute", "SftpPublicKeyPassword"), null);
 					}
 				}
 				if( propertyName == "SftpPrivateKeyPassword" ||
@@ -129,7 +129,7 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				{
 					// Both password attributes are stored encrypted, so the default is returned
 					// when none is stored and anything else goes through Decrypt.
-					value = value ?? (base.TryGetProperty(path, null));
+					value = value ?? base.TryGetProperty(path, null);
 					if (value == null)
 					{
 						return defValue;
@@ -140,10 +140,10 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				// stored.
 				if (propertyName == "ServiceNowDefaultCategory")
 				{
-					value = (base.TryGetProperty(path, null));
+					value = base.TryGetProperty(path, null);
 					if (value == null)
 					{
-						value = (base.TryGetProperty(new PropertyPath("attribute", "DefaultCategory"), defValue));
+						value = base.TryGetProperty(new PropertyPath("attribute", "DefaultCategory"), defValue);
 					}
 					return value;
 				}
@@ -151,10 +151,10 @@ namespace TELTATRO.CatapultDestinationEditorKit
 				// Both link attributes share the older ClickUrl value as their fallback.
 				if ((propertyName == "ServiceNowUrl") || (propertyName == "ZendeskUrl"))
 				{
-					value = (base.TryGetProperty(path, null));
+					value = base.TryGetProperty(path, null);
 					if (value == null)
 					{
-						value = (base.TryGetProperty(new PropertyPath("attribute", "ClickUrl"), defValue));
+						value = base.TryGetProperty(new PropertyPath("attribute", "ClickUrl"), defValue);
 					}
 
 					return value;

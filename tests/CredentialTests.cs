@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TELTATRO.CatapultDestinationEditorKit.Tests
 {
-	/// <summary>Job 7 (credentials), job 11 (the page's public calls) and encrypted passwords (job 6).</summary>
+	/// <summary>Credentials, the page's public calls and encrypted passwords.</summary>
 	public class CredentialTests
 	{
 		private const string Ftp = "Type=\"ftp\" Host=\"ftp.example.com\" Directory=\"site/docs\"";

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TELTATRO.CatapultDestinationEditorKit.Tests
 {
-	/// <summary>Jobs 1, 2, 5 and 6: open, choose a type, upload options, save.</summary>
+	/// <summary>Open, choose a type, upload options, save.</summary>
 	public class EditorTests
 	{
 		private const string Ftp = "Type=\"ftp\" Host=\"ftp.example.com\" Directory=\"site/docs\" Comment=\"Hand written\"";

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TELTATRO.CatapultDestinationEditorKit.Tests
 {
-	/// <summary>Jobs 3 (SFTP), 4 (FTPS) and 10 (folders, files, links), and the folder check of job 6.</summary>
+	/// <summary>SFTP, FTPS, folders, files and links, and the folder check of file system destinations.</summary>
 	public class HostDialogTests
 	{
 		private static void AnswerFile(Harness h, string path, string filter = null)

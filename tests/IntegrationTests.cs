@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TELTATRO.CatapultDestinationEditorKit.Tests
 {
-	/// <summary>Job 9: the integration destinations.</summary>
+	/// <summary>The integration destinations.</summary>
 	public class IntegrationTests
 	{
 		private static Control Options(Harness h, string field) => h.Get<Control>("sync_attribute_" + field).Parent.Parent;

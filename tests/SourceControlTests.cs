@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TELTATRO.CatapultDestinationEditorKit.Tests
 {
-	/// <summary>Job 8: source control destinations on Git.</summary>
+	/// <summary>Source control destinations on Git.</summary>
 	public class SourceControlTests
 	{
 		private static Harness OpenScm(out string repository)
